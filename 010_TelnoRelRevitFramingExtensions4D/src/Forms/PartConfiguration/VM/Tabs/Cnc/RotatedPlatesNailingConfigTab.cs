@@ -1,0 +1,31 @@
+using TelnoRel.CommonControls.UI.TreeConfiguration.Classes;
+using TelnoRel.Revit.FramingExtensions4D.Classes;
+using TelnoRel.Revit.FramingExtensions4D.Classes.BasicExtensions;
+using TelnoRel.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using TelnoRel.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Rotated plates nailing tab. "Rotated Plates" is shown when the localization code has no
+    /// entry.
+    /// </summary>
+    public class RotatedPlatesNailingConfigTab : MouseMoveChangeImageTabBase
+    {
+        public RotatedPlatesNailingConfigTab()
+        {
+            TAG = "RotatedPlatesNailingConfigTab";
+            BaseImagePath = "pack://application:,,,/TelnoRel.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionRotatedPlatesConfigTab",
+                "Rotated Plates");
+            BaseImageName = "RotatedPlatesNailing_Tab";
+            // Must come after both BaseImagePath and BaseImageName; the caption can be set at any
+            // point.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}

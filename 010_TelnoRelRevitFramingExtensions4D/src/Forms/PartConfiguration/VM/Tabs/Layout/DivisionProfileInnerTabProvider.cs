@@ -1,0 +1,29 @@
+using TelnoRel.CommonControls.UI.TreeConfiguration.Classes;
+using TelnoRel.Revit.FramingExtensions4D.Classes;
+using TelnoRel.Revit.FramingExtensions4D.Classes.BasicExtensions;
+using TelnoRel.Revit.FramingExtensions4D.Classes.Sheeting.Layout;
+using TelnoRel.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Tab for inner sheathing in the division profile settings. It shares its TAG with the outer
+    /// variant and differs only in caption and image set.
+    /// </summary>
+    public class DivisionProfileInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public DivisionProfileInnerTabProvider()
+        {
+            TAG = "DivisionProfileTab";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating");
+            BaseImagePath = "pack://application:,,,/TelnoRel.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab1";
+            // Must come last, after the image path and name it reads have been assigned.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+
+namespace TelnoRel.Revit.TrussRT {
+	public partial class Core {
+
+        private void Modify3DGrid(bool auto, string trussmode)
+        {
+            Ac.Mui.MuiProgress.Status("Reading model...");
+            List<Element> elems = TelnoRel.ElementUtils.SelectionUtils.GetSelectionElements(this.uiApp.ActiveUIDocument);
+            FamilyInstance fi = null;
+            foreach (Element el in elems)
+                if (el is FamilyInstance)
+                {
+                    FamilyInstance fi_ = (FamilyInstance)el;
+                    // Only the first matching instance is used; the match tests the start of the
+                    // family name against FAMILY_GRID_LEFTPART.
+                    if (TelnoRel.Utilities.StringUtils.CompareByLeft(fi_.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
+                    {
+                        fi = fi_; break;
+                    }
+                }
+            // fi stays null when no selected family instance matches, and that null is passed on
+            // unchanged.
+            Modify3DGrid(fi, auto, trussmode);
+        }
+	}
+}
