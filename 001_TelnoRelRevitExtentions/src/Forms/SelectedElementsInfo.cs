@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 
 namespace TelnoRel.Revit.Extentions.Forms
 {

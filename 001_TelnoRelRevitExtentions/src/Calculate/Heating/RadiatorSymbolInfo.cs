@@ -1,32 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.Attributes;
-using TelnoRel.GlobalConstants;
-using Autodesk.Revit.DB.Plumbing;
-using TelnoRel.Revit.Extentions.Calculate.Syoki;
-using TelnoRel.MepUtils.PipingSystems;
-using TelnoRel.Wpf.CustomForms.Forms.Windows;
-using TelnoRel.Wpf.CustomForms.Forms;
-using TelnoRel.Wpf.CustomForms;
-using TelnoRel.Wpf.Styles.WindowsStyle.Global;
 using System.Windows;
-using TelnoRel.Common;
-using TelnoRel.Wpf.CustomForms.Forms.Pages;
-using TelnoRel.Revit.Extentions.Calculate.Piping;
-using TelnoRel.Wpf.CustomForms.MvvM.Models;
-using TelnoRel.GeometryAnalyzer;
-using TelnoRel.Wpf.JewelryBottonsLib.UI.UserControls.MagicControls;
-using TelnoRel.Wpf.JewelryBottonsLib.UI.UserControls.MagicWindowControl;
-using TelnoRel.Wpf.Extensions;
-using System.Windows.Jewelry.Controls;
-using TelnoRel.Geometry.Misc.BuildIn.Primitive;
-using TelnoRel.Wpf.CustomForms.MVVM;
-using TelnoRel.Wpf.CustomForms.Export;
-using TelnoRel.Wpf.CustomForms.Export.Contents;
-using TelnoRel.BimTreeCore.TreeView.BimMep;
-using TelnoRel.BimCore;
-using TelnoRel.Revit.Extentions.NamingRule;
-using TelnoRel.Revit.ExcelReader;
-using TelnoRel.ProgressBar;
 
 namespace TelnoRel.Revit.Extentions.Calculate.Heating
 {

@@ -1,0 +1,7 @@
+namespace TelnoRel.Common.ValueProviders.Interfaces
+{
+    public interface IValueProvider<T>
+    {
+        T GetValue();
+    }
+}

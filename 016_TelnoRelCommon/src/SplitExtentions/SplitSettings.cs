@@ -1,0 +1,9 @@
+namespace TelnoRel.SplitExtentions
+{
+    /// <summary>
+    /// Settings for splitting elements.
+    /// </summary>
+    public class SplitSettings
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TelnoRel.Wpf.Common
+{
+    /// <summary>
+    /// Created by the preloader so that this library is loaded before its first window.
+    /// </summary>
+    public class Preload
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TelnoRel.Wpf.Extensions
+{
+    /// <summary>
+    /// Created by the preloader so that this library is loaded before its first window.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}
