@@ -1,6 +1,5 @@
 using TelnoRel.CommonControls.UI.TreeConfiguration.Classes;
 using TelnoRel.Revit.FramingExtensions4D.Classes;
-using TelnoRel.Revit.FramingExtensions4D.Classes.BasicExtensions;
 using TelnoRel.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TelnoRel.Revit.FramingExtensions4D.Classes.Utils;
 
