@@ -44,32 +44,32 @@ namespace TelnoRel.Tests.FramingExtensions4D
         }
 
         [Fact]
-        public void EachWatchedSettingRefreshesItsTab()
+        public void EachWatchedSettingRefreshesItsTabAtOnce()
         {
             var settings = new SmartAssembliesSettingsVM();
             var vm = new SmartAssembliesTreeWindowVM(settings);
 
             settings.PositioningRule = DimensionPositioningRules.NoRule;
+            Assert.Equal(Tabs + "DimensioningRulesNS.png", Tab<DimensioningRulesTabProvider>(vm).TabInnerImage);
             settings.JoinNonStandartCuts = true;
+            Assert.Equal(Tabs + "NonStandartCutsNSJ.png", Tab<NonStandartCutsTabProvider>(vm).TabInnerImage);
             settings.JoinStandartCuts = true;
+            Assert.Equal(Tabs + "StandartCutsNSJ.png", Tab<StandartCutsTabProvider>(vm).TabInnerImage);
             settings.JoinStandartAndNonStandartCuts = true;
+            Assert.Equal(Tabs + "StandartCutsNSJALL.png", Tab<StandartCutsTabProvider>(vm).TabInnerImage);
             settings.MainElementSplitOnEquality.SplitDimensionsOnEquality = true;
+            Assert.Equal(Tabs + "JointDimensionsJ.png", Tab<MeSlitOnEqualityTabProvider>(vm).TabInnerImage);
             settings.MainElementPriorities.Priorities[0].IsSelected = true;
             settings.MainElementPriorities.Priorities[2].IsSelected = true;
+            Assert.Equal(Tabs + "CommonDimensioningFB.png", Tab<CommonDimensioningInViewTabProvider>(vm).TabInnerImage);
             settings.DimesnionPrioritys.Priority.Single(p => p.Item == DimensionableItemType.Openings).IsSelected = true;
+            Assert.Equal(TabSide + "DimensionPrioritySideOO.png", Tab<DimensionPriorityTabProvider>(vm).TabOutterImage);
             var notes = settings.DimesnionPrioritys.NotePositioningSettings;
             notes.NoteUnderlineTop = true;
             notes.NoteUnderlineLeft = true;
             notes.JoinDimensionCorners = true;
             Assert.Equal(Tabs + "NotePositioningC.png", Tab<NotePositioningTabProvider>(vm).TabInnerImage);
             notes.PutNoteUnderlines = true;
-
-            Assert.Equal(Tabs + "DimensioningRulesNS.png", Tab<DimensioningRulesTabProvider>(vm).TabInnerImage);
-            Assert.Equal(Tabs + "NonStandartCutsNSJ.png", Tab<NonStandartCutsTabProvider>(vm).TabInnerImage);
-            Assert.Equal(Tabs + "StandartCutsNSJALL.png", Tab<StandartCutsTabProvider>(vm).TabInnerImage);
-            Assert.Equal(Tabs + "JointDimensionsJ.png", Tab<MeSlitOnEqualityTabProvider>(vm).TabInnerImage);
-            Assert.Equal(Tabs + "CommonDimensioningFB.png", Tab<CommonDimensioningInViewTabProvider>(vm).TabInnerImage);
-            Assert.Equal(TabSide + "DimensionPrioritySideOO.png", Tab<DimensionPriorityTabProvider>(vm).TabOutterImage);
             Assert.Equal(Tabs + "NotePositioningTLC.png", Tab<NotePositioningTabProvider>(vm).TabInnerImage);
         }
     }
