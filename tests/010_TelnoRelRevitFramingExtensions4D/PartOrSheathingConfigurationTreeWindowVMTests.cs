@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using TelnoRel.CommonControls.UI.TreeConfiguration.Classes;
 using TelnoRel.Revit.FramingExtensions4D.Classes.DataClasses;
@@ -6,6 +7,7 @@ using TelnoRel.Revit.FramingExtensions4D.Classes.Utils;
 using TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
 using TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared;
+using TelnoRel.Tests.Helpers;
 using Xunit;
 
 namespace TelnoRel.Tests.FramingExtensions4D
@@ -95,6 +97,18 @@ namespace TelnoRel.Tests.FramingExtensions4D
 
             Assert.Equal(new[] { "LOutterCornerInner", "LOutterCornerInner", "TConnection", "SheathingCncNailing" }, Hidden(vm).Select(n => n.TAG));
             Assert.Equal(new[] { false, true, false }, freeConnection.TabsProvider.Select(t => t.IsVisible));
+        }
+
+        [Fact]
+        public void AFailureWhileBuildingIsLoggedAndKeepsTheNodesSoFar()
+        {
+            using (var data = new TempAppData())
+            {
+                var vm = new PartOrSheathingConfigurationTreeWindowVM<PartConfigurationVM>(new PartConfigurationVM { SplitSettings = null });
+
+                Assert.Equal(new[] { "SheatingDimensions" }, vm.TreeNodes.Select(n => n.TAG));
+                Assert.Contains("NullReferenceException", File.ReadAllText(data.PathOf("TelnoRel", "Common", "ErrorLog.txt")));
+            }
         }
 
         [Fact]

@@ -5,7 +5,8 @@ namespace TelnoRel.Tests.Helpers
 {
     /// <summary>
     /// Points the user's application data folder (XDG_CONFIG_HOME under Mono) at a new temporary
-    /// folder, and clears the session values that choose the product folders when disposed.
+    /// folder, and when disposed puts it back and clears the session values that choose the product
+    /// folders.
     /// </summary>
     public sealed class TempAppData : IDisposable
     {
@@ -14,6 +15,8 @@ namespace TelnoRel.Tests.Helpers
             "ApplicationData_ProductE71", "ApplicationData_SubProductE71", "ApplicationData_SubProductE71CLT",
             "ApplicationData_SubProductE71_HACK", "ApplicationData_SubProductE71StaticFolder"
         };
+
+        private readonly string _previous = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
         public TempAppData()
         {
@@ -37,6 +40,7 @@ namespace TelnoRel.Tests.Helpers
             {
                 AppDomain.CurrentDomain.SetData(key, null);
             }
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _previous);
             Directory.Delete(Folder, true);
         }
     }
