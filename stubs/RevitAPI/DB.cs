@@ -74,8 +74,8 @@ namespace Autodesk.Revit.DB
     {
         private readonly Element _owner;
         private object _value;
-        internal Parameter(Element owner, string name) { _owner = owner; Definition = name; }
-        public string Definition { get; }
+        internal Parameter(Element owner, string name) { _owner = owner; Name = name; }
+        internal string Name { get; }
         public string AsString() => _value as string;
         public int AsInteger() => _value is int i ? i : 0;
         public bool Set(string value) => SetValue(value);
@@ -98,7 +98,7 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
         public string Name { get; set; }
         public Location Location { get; set; }
-        public Parameter LookupParameter(string name) => _parameters.FirstOrDefault(p => p.Definition == name);
+        public Parameter LookupParameter(string name) => _parameters.FirstOrDefault(p => p.Name == name);
 
         /// <summary>Stand-in only: in Revit a family defines its parameters.</summary>
         public Parameter AddParameter(string name)
