@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using TelnoRel.CommonControls.UI.TreeConfiguration.Classes;
@@ -21,6 +22,20 @@ namespace TelnoRel.Tests.FramingExtensions4D
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.WallFrame;
             GLOBAL_STATE.IS_STEEL_TOOL = false;
             GLOBAL_SETTINGS.OPEN_ALL_TREE = false;
+        }
+
+        private class NotifyingSheathingConfiguration : SheathingConfigurationVM, INotifyPropertyChanged
+        {
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            public void Change() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Name"));
+        }
+
+        private class RefreshedTab : MouseMoveChangeImageTabBase
+        {
+            public SheathingConfigurationVM Settings { get; private set; }
+
+            public void RefreshTabImages(SheathingConfigurationVM settings) => Settings = settings;
         }
 
         private static string[] Captions(TreeViewNodeProvider node) => node.TabsProvider.Cast<TreeViewTabProviderBase>().Select(t => t.DisplayName).ToArray();
@@ -83,6 +98,19 @@ namespace TelnoRel.Tests.FramingExtensions4D
             configuration.VisibilitySettings.IsInnerSheathingVisible = true;
             Assert.False(layout.IsVisible);
             Assert.Equal(2, layout.VerticalListViewItems.Count);
+        }
+
+        [Fact]
+        public void AChangedConfigurationIsHandedToTheTabsToRefreshTheirImages()
+        {
+            var configuration = new NotifyingSheathingConfiguration();
+            var vm = new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(configuration);
+            var tab = new RefreshedTab();
+            vm.TreeNodes[1].TabsProvider.Add(tab);
+
+            configuration.Change();
+
+            Assert.Same(configuration, tab.Settings);
         }
 
         [Fact]

@@ -821,12 +821,12 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                             var method = tab.GetType().GetMethod("RefreshTabImages");
                             if (method != null)
                             {
-                                if (method.GetType() == typeof(PartConfigurationVM) ||
-                                    method.GetType() == typeof(SheathingConfigurationVM))
+                                if (method.GetParameters()[0].ParameterType == typeof(PartConfigurationVM) ||
+                                    method.GetParameters()[0].ParameterType == typeof(SheathingConfigurationVM))
                                 {
-                                    // The configuration is passed as the only argument, so the
-                                    // target method must take exactly one parameter that accepts
-                                    // it.
+                                    // The configuration is passed as the only argument, so only
+                                    // methods whose one parameter is a part or sheathing
+                                    // configuration are called.
                                     method.Invoke(tab, new object[] { EffectiveConfigurationVm });
                                 }
                             }

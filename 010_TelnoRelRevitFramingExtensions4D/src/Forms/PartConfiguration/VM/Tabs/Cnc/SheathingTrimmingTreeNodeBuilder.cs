@@ -21,11 +21,7 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         private SheathingTrimmingConfiguration _config;
         private AddRemoveConfigurationTabBuilder _tabBuilder;
         private string _treeImagesBasePath;
-        /// <summary>
-        /// This field is static, so every builder instance shares it: the latest
-        /// UsingVisibilitySettings call applies to all nodes built afterwards.
-        /// </summary>
-        private static AdvancedExportSettingsVisibility _visibilitySettings;
+        private AdvancedExportSettingsVisibility _visibilitySettings;
         
         private SheathingTrimmingTreeNodeBuilder(TreeConfigMainWindow mainView)
         {
@@ -104,8 +100,8 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         }
 
         /// <summary>
-        /// Clones the clicked tab's item into a new tab and selects it. Any exception is swallowed,
-        /// so a failure leaves the tabs unchanged or only partly updated.
+        /// Clones the clicked tab's item into a new tab and selects it. Any exception is logged, and
+        /// a failure leaves the tabs unchanged or only partly updated.
         /// </summary>
         public void AddTab(TreeViewTabProviderWithAddRemove tabsProvider)
         {
@@ -140,13 +136,14 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 _mainView.tc.SelectedItem = newTab;
 
             }
-            catch
+            catch (System.Exception exception)
             {
+                Utilities.ErrorLogUtils.ErrorLogger.LogError(exception);
             }    
         }
 
         /// <summary>
-        /// Removes the clicked tab and its item. Any exception is swallowed.
+        /// Removes the clicked tab and its item. Any exception is logged.
         /// </summary>
         public void RemoveTab(TreeViewTabProviderWithAddRemove tabsProvider)
         {
@@ -171,8 +168,9 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 _mainView.tc.ItemsSource = parent.TabsProvider;
                 _mainView.tc.SelectedIndex = (index > 0) ? index - 1 : index;
             }
-            catch
+            catch (System.Exception exception)
             {
+                Utilities.ErrorLogUtils.ErrorLogger.LogError(exception);
             }    
         }        
     }
