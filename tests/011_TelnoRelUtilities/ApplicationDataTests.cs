@@ -52,6 +52,19 @@ namespace TelnoRel.Tests.Utilities
         }
 
         [Fact]
+        public void FileInAMissingFolderCanBeWritten()
+        {
+            using (var data = new TempAppData())
+            {
+                string path = ApplicationData.GetFileNameInFolder(@"Walls\a.xml", data.PathOf("Exports"), FileExistsAction.None);
+                File.WriteAllText(path, "");
+
+                Assert.Equal(data.PathOf("Exports", "Walls", "a.xml"), Normal(path));
+                Assert.True(File.Exists(path));
+            }
+        }
+
+        [Fact]
         public void StaticFolderAndHackKeysChooseTheSubProductFolder()
         {
             using (var data = new TempAppData())
@@ -94,11 +107,14 @@ namespace TelnoRel.Tests.Utilities
 
                 Assert.False(File.Exists(data.PathOf("TelnoRel", "Common", "old.xml")));
                 Assert.Equal("Walls", ((Settings)ApplicationData.DeserializeXml(typeof(Settings), "new.xml")).Name);
+                Assert.Throws<FileNotFoundException>(() => ApplicationData.RenameFile("old.xml", "new.xml"));
+                Assert.Equal("Walls", ((Settings)ApplicationData.DeserializeXml(typeof(Settings), "new.xml")).Name);
 
                 string copied = ApplicationData.CopyFile2IsolatedStorage(data.PathOf("TelnoRel", "Common", "new.xml"), "copy.xml");
                 Assert.Equal(data.PathOf("TelnoRel", "Common", "copy.xml"), Normal(copied));
                 Assert.True(File.Exists(copied));
                 Assert.Equal("", ApplicationData.CopyFile2IsolatedStorage(data.PathOf("missing.xml"), "copy.xml"));
+                Assert.True(File.Exists(copied));
             }
         }
 

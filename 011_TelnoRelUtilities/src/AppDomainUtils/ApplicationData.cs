@@ -335,9 +335,8 @@ namespace TelnoRel.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Folder is used as given with no application data root. The creation loop walks the
-        /// segments of FileName, so when Folder is missing, a folder named after the file itself is
-        /// also created.
+        /// Folder is used as given with no application data root. When Folder is missing, it is
+        /// created with the subfolders that FileName names before the file.
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
@@ -348,7 +347,8 @@ namespace TelnoRel.Utilities.AppDomainUtils
                 string[] p_s =FileName.Split('\\');
 
                 string p_s_ful = Folder;
-                for (Int32 j = 0; j <= p_s.Length - 1; j++)
+                Directory.CreateDirectory(p_s_ful);
+                for (Int32 j = 0; j <= p_s.Length - 2; j++)
                 {
                     p_s_ful += @"\" + p_s[j];
                     if (!Directory.Exists(p_s_ful))
@@ -776,7 +776,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
 
         /// <summary>
         /// Returns de serialized object from a file in the application data folder, or null if the file 
-        /// does not exist or cannot be read.
+        /// does not exist, or cannot be read and catchExceptions is true.
         /// </summary> 
         /// <param name="oSerializationClass"></param> 
         /// <param name="sFileName"></param> 
@@ -797,7 +797,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -840,19 +840,20 @@ namespace TelnoRel.Utilities.AppDomainUtils
         /// <param name="pathNew">new file name</param>
         public static void RenameFile(string pathOld, string pathNew)
         {
-            // Any failure is swallowed. If the copy fails, the original stays. If the delete
-            // fails, both files are left.
+            // Any failure is passed on to the caller. If the copy fails, the original stays. If the
+            // delete fails, both files are left.
             try
             {
                 string url = GetFileName(pathOld, false);
-                // True deletes any file already at the new name, so File.Copy, which does not
-                // overwrite, can succeed.
-                string url2 = GetFileName(pathNew, true);
-                File.Copy(url, url2);
+                // The copy overwrites a file already at the new name rather than deleting it
+                // first, so that file stays when the old one is missing.
+                string url2 = GetFileName(pathNew, false);
+                File.Copy(url, url2, true);
                 File.Delete(url);
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -934,12 +935,12 @@ namespace TelnoRel.Utilities.AppDomainUtils
         /// <returns>Local path</returns>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            // Any existing file at the destination is deleted before the copy, even if the copy
-            // then fails.
-            string path = GetFileName(destinationFileName, true);
+            // The copy overwrites any existing file at the destination rather than deleting it
+            // first, so that file stays when the source is missing.
+            string path = GetFileName(destinationFileName, false);
             try
             {
-                File.Copy(sourceFullFileName, path);
+                File.Copy(sourceFullFileName, path, true);
 
                 return path;
             }
