@@ -53,18 +53,15 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _messages;
 
         /// <summary>Stand-in only: the host hands over the failures of one transaction.</summary>
-        public FailuresAccessor(string transactionName, IList<FailureMessageAccessor> messages)
+        public FailuresAccessor(IList<FailureMessageAccessor> messages)
         {
-            _transactionName = transactionName;
             _messages = messages;
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages;
-        public string GetTransactionName() => _transactionName;
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor message) => message.AttemptedResolutions;
     }
 

@@ -14,7 +14,7 @@ namespace TelnoRel.Tests.RevitExtentions
         {
             var result = FailureProcessingResult.WaitForUserInput;
             string dialogs = UserDialogs.TaskDialogs(() =>
-                result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace type", messages)));
+                result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages)));
             return (result, dialogs);
         }
 

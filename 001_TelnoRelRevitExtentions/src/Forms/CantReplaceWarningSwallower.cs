@@ -6,10 +6,7 @@ using Autodesk.Revit.UI;
 namespace TelnoRel.Revit.Extentions.Forms {
 	public class CantReplaceWarningSwallower : IFailuresPreprocessor {
 		public FailureProcessingResult PreprocessFailures( FailuresAccessor failuresAccessor ) {
-			var definitionsSolvedBySwallowing = new List<FailureResolutionType>();
-			var messageAccessors = new List<FailureMessageAccessor>();
 			IList<FailureMessageAccessor> failures = failuresAccessor.GetFailureMessages();
-			var titletitle = failuresAccessor.GetTransactionName();
 			foreach ( FailureMessageAccessor thisMessage in failures ) {
 				int numAttempts = failuresAccessor.GetAttemptedResolutionTypes( thisMessage ).Count();
 				// A message whose resolution has already been tried three or more times ends
