@@ -10,14 +10,13 @@ namespace TelnoRel.Revit.TrussRT {
             List<Element> elems = TelnoRel.ElementUtils.SelectionUtils.GetSelectionElements(this.uiApp.ActiveUIDocument);
             FamilyInstance fi = null;
             foreach (Element el in elems)
-                if (el is FamilyInstance)
+                if (el is FamilyInstance instance)
                 {
-                    FamilyInstance fi_ = (FamilyInstance)el;
                     // Only the first matching instance is used; the match tests the start of the
                     // family name against FAMILY_GRID_LEFTPART.
-                    if (TelnoRel.Utilities.StringUtils.CompareByLeft(fi_.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
+                    if (TelnoRel.Utilities.StringUtils.CompareByLeft(instance.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
                     {
-                        fi = fi_; break;
+                        fi = instance; break;
                     }
                 }
             // fi stays null when no selected family instance matches, and that null is passed on
