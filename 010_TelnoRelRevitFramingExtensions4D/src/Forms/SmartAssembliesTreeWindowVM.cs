@@ -34,7 +34,7 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms
 
         /// <summary>
         /// The aggregator is handed to the settings object before any handler is attached. All
-        /// subscriptions are made before TestInit, whose final refresh then sees the complete
+        /// subscriptions are made before InitTabs, whose final refresh then sees the complete
         /// settings.
         /// </summary>
         public SmartAssembliesTreeWindowVM(SmartAssembliesSettingsVM sas, Prism.Events.IEventAggregator eventAggregator = null) : base(sas)
@@ -64,14 +64,14 @@ namespace TelnoRel.Revit.FramingExtensions4D.Forms
             _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChangeed);
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
 
-            TestInit();
+            InitTabs();
         }
 
         /// <summary>
         /// Builds the four top-level nodes. The order of the Add calls is the order they sit in
         /// TreeNodes. Each node's tab collection also keeps the order written.
         /// </summary>
-        private void TestInit()
+        private void InitTabs()
         {
             CommonDimensioningInViewTabProvider cdtab = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider drtab = new DimensioningRulesTabProvider();
