@@ -39,7 +39,7 @@ namespace TelnoRel.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
             IList<Dimension> result = null;
             if (item != null)
             {
-                var elementMeasurer = default(ElementMeasurerGeneric);
+                ElementMeasurerGeneric elementMeasurer;
                 // With no view configured, the measurer is built from the UI document alone and
                 // picks its own view; a set view is wrapped in a provider.
                 if (_view != null)
