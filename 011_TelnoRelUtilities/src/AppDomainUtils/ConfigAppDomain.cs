@@ -25,7 +25,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
         /// </summary>
         public static String GetComponentLibaryPathToMetricOrImperial()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.LibraryPathFull", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -41,7 +41,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
 
         public static String GetComponentLibaryPath()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.LibraryPath", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -61,7 +61,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
 
             try
             {
-                return ConfigAppDomain.GetValue("TelnoRel.Domain.LibraryPath", "").ToString();
+                return ConfigAppDomain.GetValue("TelnoRel.Domain.LibraryPath", "");
             }
             catch
             {
@@ -75,7 +75,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -217,7 +217,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
 
         public static String GetComponentDisplayName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ComponentDisplayName", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -227,12 +227,12 @@ namespace TelnoRel.Utilities.AppDomainUtils
 
         public static String GetActiveFunction()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ActiveFunction", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ActiveFunction", "");
         }
 
         public static String GetComponentName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ComponentName", "tools4revit").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ComponentName", "tools4revit");
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
         /// </summary>
         public static String GetDisplayVersion()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.DisplayVersion", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.DisplayVersion", "");
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace TelnoRel.Utilities.AppDomainUtils
 
         public static String GetComponentProgramDataForlder()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ProgramDataForlder", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE71.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
