@@ -842,19 +842,12 @@ namespace TelnoRel.Utilities.AppDomainUtils
         {
             // Any failure is passed on to the caller. If the copy fails, the original stays. If the
             // delete fails, both files are left.
-            try
-            {
-                string url = GetFileName(pathOld, false);
-                // The copy overwrites a file already at the new name rather than deleting it
-                // first, so that file stays when the old one is missing.
-                string url2 = GetFileName(pathNew, false);
-                File.Copy(url, url2, true);
-                File.Delete(url);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            string url = GetFileName(pathOld, false);
+            // The copy overwrites a file already at the new name rather than deleting it first, so
+            // that file stays when the old one is missing.
+            string url2 = GetFileName(pathNew, false);
+            File.Copy(url, url2, true);
+            File.Delete(url);
         }
 
         /// <summary>
