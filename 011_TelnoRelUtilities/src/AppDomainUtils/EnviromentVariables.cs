@@ -19,11 +19,9 @@ namespace TelnoRel.Utilities.AppDomainUtils
             // The casts assume string keys and values, which is what
             // Environment.GetEnvironmentVariables returns; a duplicate key would make ToDictionary
             // throw.
-            Dictionary<string, string> d = Environment.GetEnvironmentVariables()
+            return Environment.GetEnvironmentVariables()
                 .Cast<System.Collections.DictionaryEntry>()
                 .ToDictionary(kvp => (string)kvp.Key, kvp => (string)kvp.Value);
-
-            return d;
         }
     }
 }
