@@ -1,5 +1,3 @@
-// SmartBrowserMui.cs
-
 using Ac.Mui;
 using System.Reflection;
 using System.Runtime.CompilerServices;
